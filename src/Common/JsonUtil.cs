@@ -1,0 +1,28 @@
+using System.Web.Script.Serialization;
+
+namespace FireCrawler.Common
+{
+    /// <summary>
+    /// Each call creates its own JavaScriptSerializer, so the helpers share no state and use
+    /// default limits.
+    /// </summary>
+    public class JsonUtil
+    {
+        /// <summary>
+        /// Throws if the text is not valid JSON or does not fit T.
+        /// </summary>
+        public static T Deserialize<T>(string json)
+        {
+            JavaScriptSerializer jsSerializer = new JavaScriptSerializer();
+            T obj = jsSerializer.Deserialize<T>(json);
+            return obj;
+        }
+
+        public static string Serialize<T>(T obj)
+        {
+            JavaScriptSerializer jsSerializer = new JavaScriptSerializer();
+            string json = jsSerializer.Serialize(obj);
+            return json;
+        }
+    }
+}
