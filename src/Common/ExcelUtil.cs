@@ -56,6 +56,7 @@ namespace FireCrawler.Common
            }
            catch (Exception ex)
            {
+               myStream.Close();
                MessageBox.Show(ex.ToString());
            }
        }
