@@ -14,15 +14,13 @@ namespace FireCrawler.Common
         public static T Deserialize<T>(string json)
         {
             JavaScriptSerializer jsSerializer = new JavaScriptSerializer();
-            T obj = jsSerializer.Deserialize<T>(json);
-            return obj;
+            return jsSerializer.Deserialize<T>(json);
         }
 
         public static string Serialize<T>(T obj)
         {
             JavaScriptSerializer jsSerializer = new JavaScriptSerializer();
-            string json = jsSerializer.Serialize(obj);
-            return json;
+            return jsSerializer.Serialize(obj);
         }
     }
 }
